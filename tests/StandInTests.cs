@@ -113,6 +113,7 @@ public class StandInTests
       // Mono gives a process no window handle, and Windows refuses the foreground to none.
       Assert.False(MUtils.FindAndGiveProcessFocus("sleep"));
       oSleep.Kill();
+      oSleep.WaitForExit();
       Assert.Empty(oBoxes.Texts);
     }
   }

@@ -131,6 +131,7 @@ public class MUtilsTests
     {
       Assert.True(MUtils.IsServiceRunning("sleep"));
       oSleep.Kill();
+      oSleep.WaitForExit();
     }
 
     Assert.False(MUtils.IsServiceRunning("no-such-process-name"));
