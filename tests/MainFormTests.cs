@@ -191,6 +191,8 @@ public class MainFormTests : IDisposable
     Get<CheckTitleArea>("m_oYSSEnabled").Checked = true;
     Assert.All(aYaw, oControl => Assert.True(oControl.Enabled));
     Assert.True((bool)Profiles.Rows[0]["YSSEnabled"]);
+    Slide("m_oYawType", 50);
+    Assert.Equal(0.5m, (decimal)Profiles.Rows[0]["YawType"]);
 
     Get<CheckTitleArea>("m_oAccelEnabled").Checked = false;
     Assert.False(Get<CheckTitleArea>("m_oYSSEnabled").Enabled);
