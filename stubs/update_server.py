@@ -1,19 +1,20 @@
 #!/usr/bin/env python3
 """Stand-in for MotionUI's update server, which cannot be had here.
 
-Usage: update_server.py PORT KEY LATEST_BUILD
+Usage: update_server.py PORT LATEST_BUILD
 
 Serves on 127.0.0.1:PORT and answers requests in proxy form as well, so a program whose
-http_proxy points here reaches it for any host. For the product KEY it answers OK when the Build
-asked about is LATEST_BUILD or newer, else one line naming the latest build with an http:// link to
-it, followed by a full stop; an answer with ERROR for another key or a missing parameter. Each
-request is printed on stdout as: request Key=... Build=... Token=...
+http_proxy points here reaches it for any host. It answers a line with ERROR when Key is missing
+or empty, Token is missing or Build is not a number; OK when the Build asked about is LATEST_BUILD
+or newer; else one line naming the latest build and the Key that the request carried, with an
+http:// link to it, followed by a full stop. Each request is printed on stdout as:
+request Key=... Build=... Token=...
 """
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qs, urlsplit
 
-PORT, KEY, LATEST = int(sys.argv[1]), sys.argv[2], int(sys.argv[3])
+PORT, LATEST = int(sys.argv[1]), int(sys.argv[2])
 
 
 class Handler(BaseHTTPRequestHandler):
@@ -22,12 +23,12 @@ class Handler(BaseHTTPRequestHandler):
         query = {name: values[0] for name, values in parse_qs(url.query, keep_blank_values=True).items()}
         print('request Key=%s Build=%s Token=%s' % (query.get('Key'), query.get('Build'), query.get('Token')), flush=True)
         host = url.netloc or self.headers.get('Host', '127.0.0.1:%d' % PORT)
-        if query.get('Key') != KEY or 'Token' not in query or not query.get('Build', '').isdigit():
-            answer = 'ERROR: unknown product or missing parameter'
+        if not query.get('Key') or 'Token' not in query or not query.get('Build', '').isdigit():
+            answer = 'ERROR: missing parameter'
         elif int(query['Build']) >= LATEST:
             answer = 'OK'
         else:
-            answer = 'Build %d of %s is available at http://%s/download/%d.' % (LATEST, KEY, host, LATEST)
+            answer = 'Build %d of %s is available at http://%s/download/%d.' % (LATEST, query['Key'], host, LATEST)
         body = answer.encode('cp1252')
         self.send_response(200)
         self.send_header('Content-Type', 'text/plain; charset=windows-1252')

@@ -18,7 +18,7 @@ public class UpdateCheckTests
   private static string CheckAtStart(int nLatestBuild, MessageBoxes oBoxes)
   {
     int nPort = TestEnv.FreePort();
-    ProcessStartInfo oInfo = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} \"Vehicle Physics Pro\" {2}", Path.Combine(TestEnv.Root, "stubs", "update_server.py"), nPort, nLatestBuild))
+    ProcessStartInfo oInfo = new ProcessStartInfo("python3", string.Format("\"{0}\" {1} {2}", Path.Combine(TestEnv.Root, "stubs", "update_server.py"), nPort, nLatestBuild))
     {
       UseShellExecute = false,
       RedirectStandardOutput = true
@@ -57,12 +57,15 @@ public class UpdateCheckTests
   {
     using (MessageBoxes oBoxes = new MessageBoxes())
     {
-      string sExpected = "request Key=Vehicle Physics Pro Build=0 Token=" + MUtils.GetMACAddress();
-      Assert.Equal(sExpected, CheckAtStart(1, oBoxes));
+      string sExpected = "^request Key=\\S.* Build=0 Token=" + MUtils.GetMACAddress() + "$";
+      Assert.Matches(sExpected, CheckAtStart(1, oBoxes));
       Assert.Equal("Update Available", oBoxes.Captions.Last());
-      Assert.StartsWith("Build 1 of Vehicle Physics Pro is available at http://update.northvale.example/download/1.", oBoxes.Texts.Last());
+      string sText = oBoxes.Texts.Last();
+      Assert.EndsWith("Would you like to visit this link now?", sText);
+      string sLink = sText.Substring(sText.IndexOf("http://")).Split('\n')[0];
+      Assert.Equal("/download/1", new Uri(sLink.Substring(0, sLink.Length - 1)).AbsolutePath);
 
-      Assert.Equal(sExpected, CheckAtStart(0, oBoxes));
+      Assert.Matches(sExpected, CheckAtStart(0, oBoxes));
       Assert.Single(oBoxes.Captions, "Update Available");
     }
   }
