@@ -60,9 +60,12 @@ public class FileAndDataTests
     oTable.Columns.Add("When", typeof(DateTime));
     oTable.Rows.Add("a,b", new DateTime(2020, 1, 2, 3, 4, 5, 6));
     oTable.Rows.Add("c", DBNull.Value);
+    oTable.Rows.Add("say \"hi\"", DBNull.Value);
+    oTable.Rows.Add("two\nlines", DBNull.Value);
     StringWriter oWriter = new StringWriter();
+    oWriter.NewLine = "\n";
     new CsvExporter().Export(oTable, oWriter, true);
-    Assert.Equal("Name,When\n\"a,b\",2020-01-02 03:04:05.006\nc,\n", oWriter.ToString().Replace("\r\n", "\n"));
+    Assert.Equal("Name,When\n\"a,b\",2020-01-02 03:04:05.006\nc,\n\"say \"\"hi\"\"\",\n\"two\nlines\",\n", oWriter.ToString());
   }
 }
 
@@ -83,6 +86,8 @@ public class MUtilsTests
     Assert.True(MUtils.SafeStartProcess(sPath, null, "0", null, true, 10000, false));
     Assert.False(MUtils.SafeStartProcess(sPath, null, "3", null, true, 10000, false));
     Assert.True(MUtils.SafeStartProcess(sPath, null, "3", null, true, 10000, false, aAcceptedErrorCode: new[] { 1, 3 }));
+    // Mono starts the process under its own account; the credentials only need shell execute off.
+    Assert.True(MUtils.SafeStartProcess(sPath, null, "0", null, true, bRunAs: true, sUser: Environment.UserName, sPass: "secret"));
   }
 
   [Fact]
@@ -91,6 +96,9 @@ public class MUtilsTests
     List<string> cLines = new List<string>();
     string sPath = Script("echo one; echo two");
     Assert.True(MUtils.SafeStartProcess(sPath, null, null, null, true, 10000, false, fStandardOutput: (s, e) => { if (e.Data != null) { lock (cLines) { cLines.Add(e.Data); } } }));
+    Assert.Equal(new[] { "one", "two" }, cLines);
+    cLines.Clear();
+    Assert.True(MUtils.SafeStartProcess(sPath, null, null, null, true, fStandardOutput: (s, e) => { if (e.Data != null) { lock (cLines) { cLines.Add(e.Data); } } }));
     Assert.Equal(new[] { "one", "two" }, cLines);
   }
 
@@ -195,14 +203,13 @@ public class WindowsApiTests
     string sContentType = null;
     Thread oThread = new Thread(() =>
     {
-      for (int nReply = 0; nReply < 2; nReply++)
+      for (int nReply = 0; nReply < 3; nReply++)
       {
         HttpListenerContext oContext = oServer.GetContext();
         sContentType = oContext.Request.ContentType;
         sReceived = new StreamReader(oContext.Request.InputStream).ReadToEnd();
-        string sReply = nReply == 0
-          ? "<?xml version=\"1.0\"?><s:Envelope xmlns:s=\"urn:s\"><s:Body><R><Result>&lt;b&gt;x&lt;/b&gt;</Result></R></s:Body></s:Envelope>"
-          : "plain &amp; simple";
+        string sReply = nReply == 1 ? "plain &amp; simple"
+          : "<?xml version=\"1.0\"?><s:Envelope xmlns:s=\"urn:s\"><s:Body><R><Result>" + (nReply == 0 ? "&lt;b&gt;x&lt;/b&gt;" : "1 &lt; 2") + "</Result></R></s:Body></s:Envelope>";
         byte[] aReply = Encoding.UTF8.GetBytes(sReply);
         oContext.Response.OutputStream.Write(aReply, 0, aReply.Length);
         oContext.Response.Close();
@@ -216,6 +223,7 @@ public class WindowsApiTests
       Assert.Equal("<ask/>", sReceived);
       Assert.Equal("application/soap+xml", sContentType);
       Assert.Equal("plain & simple", Soap.SendRequest(sUrl, "<ask/>"));
+      Assert.Equal("1 < 2", Soap.SendRequest(sUrl, "<ask/>"));
     }
     finally
     {

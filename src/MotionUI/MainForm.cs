@@ -123,17 +123,22 @@ namespace MotionUI
 		{
 			string returnMac = string.Empty;
 
-			ManagementClass mc = new ManagementClass( "Win32_NetworkAdapterConfiguration" );
-			ManagementObjectCollection instances = mc.GetInstances();
-			foreach( ManagementObject managementObject in instances )
+			using( ManagementClass mc = new ManagementClass( "Win32_NetworkAdapterConfiguration" ) )
+			using( ManagementObjectCollection instances = mc.GetInstances() )
 			{
-				// Uses the first IP-enabled adapter. The result stays empty when there is none.
-				if( ( bool )managementObject[ "IPEnabled" ] ) //only return MAC Address from first card
+				foreach( ManagementObject managementObject in instances )
 				{
-					returnMac = managementObject[ "MacAddress" ].ToString();
-					// Colons are stripped before the value is escaped into the query.
-					returnMac = returnMac.Replace( ":", string.Empty );
-					break;
+					using( managementObject )
+					{
+						// Uses the first IP-enabled adapter. The result stays empty when there is none.
+						if( ( bool )managementObject[ "IPEnabled" ] ) //only return MAC Address from first card
+						{
+							returnMac = managementObject[ "MacAddress" ].ToString();
+							// Colons are stripped before the value is escaped into the query.
+							returnMac = returnMac.Replace( ":", string.Empty );
+							break;
+						}
+					}
 				}
 			}
 
@@ -163,21 +168,23 @@ namespace MotionUI
 					objRequest.Timeout = 10000;
 					objRequest.UserAgent = "Northvale CyriVan";
 
-					//Get the response from the above url.
-					HttpWebResponse objResponse = ( HttpWebResponse )objRequest.GetResponse();
-					Encoding enc = Encoding.GetEncoding( 1252 );
-					StreamReader oResponseStream = new StreamReader( objResponse.GetResponseStream(), enc );
-					string sTextResponse = oResponseStream.ReadToEnd().Trim();
-
-					//If all is well, continue
-					if( !sTextResponse.Equals( "OK" ) && !sTextResponse.Contains( "ERROR" ) )
+					//Get the response from the above url. Disposing it closes its stream even when reading fails.
+					using( HttpWebResponse objResponse = ( HttpWebResponse )objRequest.GetResponse() )
 					{
-						ShowNewVersion( sTextResponse );
-					}
+						Encoding enc = Encoding.GetEncoding( 1252 );
+						StreamReader oResponseStream = new StreamReader( objResponse.GetResponseStream(), enc );
+						string sTextResponse = oResponseStream.ReadToEnd().Trim();
 
-					//Clean up.
-					objResponse.Close();
-					oResponseStream.Close();
+						//If all is well, continue
+						if( !sTextResponse.Equals( "OK" ) && !sTextResponse.Contains( "ERROR" ) )
+						{
+							ShowNewVersion( sTextResponse );
+						}
+
+						//Clean up.
+						objResponse.Close();
+						oResponseStream.Close();
+					}
 				}
 				catch( Exception x )
 				{

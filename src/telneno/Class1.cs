@@ -29,7 +29,10 @@ namespace telneno
     {
       try
       {
-        Process.Start("net", "stop W3SVC").WaitForExit(nTimeoutMs);
+        using (Process oNet = Process.Start("net", "stop W3SVC"))
+        {
+          oNet.WaitForExit(nTimeoutMs);
+        }
 
         // The stop command's exit alone is not taken as proof. The service is checked until it is
         // stopped or nTimeoutMs passes.
@@ -55,7 +58,10 @@ namespace telneno
         var dtNow = DateTime.Now;
         var dtTimeout = dtNow.AddMilliseconds(nTimeout);
 
-        Process.Start("net", "start W3SVC").WaitForExit(nTimeout);
+        using (Process oNet = Process.Start("net", "start W3SVC"))
+        {
+          oNet.WaitForExit(nTimeout);
+        }
         // "net start" may return before the service process exists. Polling until the service has
         // a process id, or the timeout passes, confirms it is running.
         while (WindowsService.GetProcessId(IisName) == 0)
@@ -80,42 +86,47 @@ namespace telneno
     {
       // Compares the MajorVersion and MinorVersion values stored under InetStp. These are read as
       // int, so both values must be DWORDs.
-      var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp", true);
-
-      return (int)oRegKey.GetValue("MajorVersion") == 7 &&
-             (int)oRegKey.GetValue("MinorVersion") == 0;
+      using (var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp"))
+      {
+        return (int)oRegKey.GetValue("MajorVersion") == 7 &&
+               (int)oRegKey.GetValue("MinorVersion") == 0;
+      }
     }
 
     public static bool IsIisVersion75()
     {
-      var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp", true);
-
-      return (int)oRegKey.GetValue("MajorVersion") == 7 &&
-             (int)oRegKey.GetValue("MinorVersion") == 5;
+      using (var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp"))
+      {
+        return (int)oRegKey.GetValue("MajorVersion") == 7 &&
+               (int)oRegKey.GetValue("MinorVersion") == 5;
+      }
     }
 
     public static bool IsIisVersion8()
     {
-      var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp", true);
-
-      return (int)oRegKey.GetValue("MajorVersion") == 8 &&
-             (int)oRegKey.GetValue("MinorVersion") == 0;
+      using (var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp"))
+      {
+        return (int)oRegKey.GetValue("MajorVersion") == 8 &&
+               (int)oRegKey.GetValue("MinorVersion") == 0;
+      }
     }
 
     public static bool IsIisVersion85()
     {
-      var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp", true);
-
-      return (int)oRegKey.GetValue("MajorVersion") == 8 &&
-             (int)oRegKey.GetValue("MinorVersion") == 5;
+      using (var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp"))
+      {
+        return (int)oRegKey.GetValue("MajorVersion") == 8 &&
+               (int)oRegKey.GetValue("MinorVersion") == 5;
+      }
     }
 
     public static bool IsIisVersion100()
     {
-      var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp", true);
-
-      return (int)oRegKey.GetValue("MajorVersion") == 10 &&
-             (int)oRegKey.GetValue("MinorVersion") == 0;
+      using (var oRegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\InetStp"))
+      {
+        return (int)oRegKey.GetValue("MajorVersion") == 10 &&
+               (int)oRegKey.GetValue("MinorVersion") == 0;
+      }
     }
   }
 
@@ -176,10 +187,14 @@ namespace telneno
         m_dIdleDisconnectionInterval = value;
 
         // A value of zero or less keeps the previous timer interval and turns idle disconnection
-        // off.
+        // off, stopping a running countdown.
         if (m_dIdleDisconnectionInterval > 0)
         {
           m_oIdleDisconnectionTimer.Interval = m_dIdleDisconnectionInterval;
+        }
+        else
+        {
+          m_oIdleDisconnectionTimer.Stop();
         }
       }
       get { return m_dIdleDisconnectionInterval; }
@@ -760,11 +775,12 @@ namespace telneno
         return "";
       }
 
-      // Values containing a comma are wrapped in double quotes so the comma is not read as a field
-      // separator. This check runs before the DateTime formatting.
-      if (oObjectValue.ToString().IndexOf(",") != -1)
+      // Values containing a comma, a double quote or a line break are wrapped in double quotes,
+      // with inner quotes doubled, so they stay one field. This check runs before the DateTime
+      // formatting.
+      if (oObjectValue.ToString().IndexOfAny(new[] { ',', '"', '\r', '\n' }) != -1)
       {
-        return "\"" + oObjectValue + "\"";
+        return "\"" + oObjectValue.ToString().Replace("\"", "\"\"") + "\"";
       }
 
       if (oObjectValue is DateTime)

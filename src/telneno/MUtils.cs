@@ -73,8 +73,10 @@ namespace telneno {
 				p.StartInfo.RedirectStandardOutput = true;
 				p.OutputDataReceived += fStandardOutput;
 			}
-			if (bUserShellExec == true) {
-				if (string.IsNullOrWhiteSpace(sWorkingDir) == true) {
+			// Redirected output and another account both need shell execute off.
+			if (bUserShellExec == true && fStandardOutput == null && bRunAs == false) {
+				// A URL is no file path, so it keeps no working directory of its own.
+				if (string.IsNullOrWhiteSpace(sWorkingDir) == true && sProcessPath.StartsWith("http") == false) {
 					FileInfo fi = new FileInfo(sProcessPath);
 					p.StartInfo.WorkingDirectory = fi.Directory.FullName;
 					sProcessPath = fi.Name;
@@ -223,7 +225,8 @@ namespace telneno {
 			string rv = string.Empty;
 			ManagementClass mc = new ManagementClass("Win32_ComputerSystem");
 			foreach (ManagementObject mo in mc.GetInstances()) {
-				rv = mo["UserName"].ToString();
+				// UserName is null when no user is logged on at the console.
+				rv = Convert.ToString(mo["UserName"]);
 				break;
 			}
 			return rv.Trim();
@@ -260,6 +263,7 @@ namespace telneno {
 					key.SetValue(@"WallpaperStyle", 1.ToString());
 					key.SetValue(@"TileWallpaper", 1.ToString());
 				}
+				key.Close();
 
 				// These flags save the setting to the user profile and broadcast the change to
 				// running windows.
@@ -320,6 +324,12 @@ namespace telneno {
 					return true;
 
 				if (dataSource.StartsWith("localhost", StringComparison.OrdinalIgnoreCase))
+					return true;
+
+				if (dataSource.StartsWith("(local)", StringComparison.OrdinalIgnoreCase))
+					return true;
+
+				if (string.Equals(dataSource.Split('\\', ',')[0], Environment.MachineName, StringComparison.OrdinalIgnoreCase))
 					return true;
 			} catch (Exception) {
 			}

@@ -27,9 +27,6 @@ namespace telneno
                 }
                 webResponse.Close();
             }
-            // Decoding before parsing turns escaped markup in the reply into real elements the
-            // parser can read.
-            strResult = System.Net.WebUtility.HtmlDecode(strResult);
             try
             {
                 System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
@@ -39,13 +36,15 @@ namespace telneno
                 xdoc.LoadXml(strResult.Replace("<?xml version=\"1.0\"?>",""));
                 
                 // Takes four levels of first child elements from the document. If any level is
-                // missing, the null result throws and the catch returns the decoded text
-                // unchanged.
+                // missing, the null result throws and the catch keeps the whole reply.
                 strResult = xdoc.SelectSingleNode("*").SelectSingleNode("*").SelectSingleNode("*").SelectSingleNode("*").InnerXml;
             }
             catch (Exception )
             {
             }
+            // Decoding after parsing turns escaped markup in the payload into real markup, and
+            // escaped text in the payload does not break the parse.
+            strResult = System.Net.WebUtility.HtmlDecode(strResult);
 
             return strResult;
         }

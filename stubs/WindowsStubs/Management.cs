@@ -11,7 +11,7 @@ using WindowsStubs;
 
 namespace System.Management
 {
-  public class ManagementObject
+  public class ManagementObject : IDisposable
   {
     private readonly Dictionary<string, object> m_cProperties;
 
@@ -24,9 +24,16 @@ namespace System.Management
     {
       get { return m_cProperties[sPropertyName]; }
     }
+
+    /// <summary>
+    /// Nothing to release: the stand-in holds no native resources.
+    /// </summary>
+    public void Dispose()
+    {
+    }
   }
 
-  public class ManagementObjectCollection : IEnumerable
+  public class ManagementObjectCollection : IEnumerable, IDisposable
   {
     private readonly List<ManagementObject> m_cObjects;
 
@@ -43,6 +50,10 @@ namespace System.Management
     public IEnumerator GetEnumerator()
     {
       return m_cObjects.GetEnumerator();
+    }
+
+    public void Dispose()
+    {
     }
 
     internal static ManagementObjectCollection Query(string sClassName, string sName)
@@ -127,7 +138,7 @@ namespace System.Management
     }
   }
 
-  public class ManagementClass
+  public class ManagementClass : IDisposable
   {
     private readonly string m_sPath;
 
@@ -139,6 +150,10 @@ namespace System.Management
     public ManagementObjectCollection GetInstances()
     {
       return ManagementObjectCollection.Query(m_sPath, null);
+    }
+
+    public void Dispose()
+    {
     }
   }
 
