@@ -35,7 +35,7 @@ namespace MotionUI
 			this.m_oGlobalDeviceVolumeSlider = new telneno.SliderArea();
 			this.m_oGlobalDeviceSizingLabel = new System.Windows.Forms.Label();
 			this.panel2 = new System.Windows.Forms.Panel();
-			this.m_oGloablInfoGroup = new System.Windows.Forms.GroupBox();
+			this.m_oGlobalInfoGroup = new System.Windows.Forms.GroupBox();
 			this.m_oGlobalWebCheck = new telneno.CheckTitleArea();
 			this.m_oGlobalBuildLabel = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
@@ -100,7 +100,7 @@ namespace MotionUI
 			this.m_oGlobalTabPage.SuspendLayout();
 			this.m_oGlobalDeviceGroup.SuspendLayout();
 			this.m_oGlobalDeviceSliderPanel.SuspendLayout();
-			this.m_oGloablInfoGroup.SuspendLayout();
+			this.m_oGlobalInfoGroup.SuspendLayout();
 			( ( System.ComponentModel.ISupportInitialize )( this.pictureBox1 ) ).BeginInit();
 			this.m_oSettingTabPage.SuspendLayout();
 			this.m_oSettingCenterPanel.SuspendLayout();
@@ -133,7 +133,7 @@ namespace MotionUI
 			// 
 			this.m_oGlobalTabPage.Controls.Add( this.m_oGlobalDeviceGroup );
 			this.m_oGlobalTabPage.Controls.Add( this.panel2 );
-			this.m_oGlobalTabPage.Controls.Add( this.m_oGloablInfoGroup );
+			this.m_oGlobalTabPage.Controls.Add( this.m_oGlobalInfoGroup );
 			this.m_oGlobalTabPage.Font = new System.Drawing.Font( "Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( ( byte )( 0 ) ) );
 			this.m_oGlobalTabPage.Location = new System.Drawing.Point( 4, 22 );
 			this.m_oGlobalTabPage.Name = "m_oGlobalTabPage";
@@ -251,22 +251,22 @@ namespace MotionUI
 			this.panel2.Size = new System.Drawing.Size( 516, 20 );
 			this.panel2.TabIndex = 4;
 			// 
-			// m_oGloablInfoGroup
+			// m_oGlobalInfoGroup
 			// 
-			this.m_oGloablInfoGroup.Controls.Add( this.m_oGlobalWebCheck );
-			this.m_oGloablInfoGroup.Controls.Add( this.m_oGlobalBuildLabel );
-			this.m_oGloablInfoGroup.Controls.Add( this.label8 );
-			this.m_oGloablInfoGroup.Controls.Add( this.pictureBox1 );
-			this.m_oGloablInfoGroup.Controls.Add( this.m_oGlobalVersionLabel );
-			this.m_oGloablInfoGroup.Controls.Add( this.label7 );
-			this.m_oGloablInfoGroup.Controls.Add( this.m_oInfoTitle );
-			this.m_oGloablInfoGroup.Dock = System.Windows.Forms.DockStyle.Top;
-			this.m_oGloablInfoGroup.Location = new System.Drawing.Point( 10, 10 );
-			this.m_oGloablInfoGroup.Name = "m_oGloablInfoGroup";
-			this.m_oGloablInfoGroup.Size = new System.Drawing.Size( 516, 100 );
-			this.m_oGloablInfoGroup.TabIndex = 3;
-			this.m_oGloablInfoGroup.TabStop = false;
-			this.m_oGloablInfoGroup.Text = "Information";
+			this.m_oGlobalInfoGroup.Controls.Add( this.m_oGlobalWebCheck );
+			this.m_oGlobalInfoGroup.Controls.Add( this.m_oGlobalBuildLabel );
+			this.m_oGlobalInfoGroup.Controls.Add( this.label8 );
+			this.m_oGlobalInfoGroup.Controls.Add( this.pictureBox1 );
+			this.m_oGlobalInfoGroup.Controls.Add( this.m_oGlobalVersionLabel );
+			this.m_oGlobalInfoGroup.Controls.Add( this.label7 );
+			this.m_oGlobalInfoGroup.Controls.Add( this.m_oInfoTitle );
+			this.m_oGlobalInfoGroup.Dock = System.Windows.Forms.DockStyle.Top;
+			this.m_oGlobalInfoGroup.Location = new System.Drawing.Point( 10, 10 );
+			this.m_oGlobalInfoGroup.Name = "m_oGlobalInfoGroup";
+			this.m_oGlobalInfoGroup.Size = new System.Drawing.Size( 516, 100 );
+			this.m_oGlobalInfoGroup.TabIndex = 3;
+			this.m_oGlobalInfoGroup.TabStop = false;
+			this.m_oGlobalInfoGroup.Text = "Information";
 			// 
 			// m_oGlobalWebCheck
 			// 
@@ -1118,8 +1118,8 @@ namespace MotionUI
 			this.m_oGlobalDeviceGroup.PerformLayout();
 			this.m_oGlobalDeviceSliderPanel.ResumeLayout( false );
 			this.m_oGlobalDeviceSliderPanel.PerformLayout();
-			this.m_oGloablInfoGroup.ResumeLayout( false );
-			this.m_oGloablInfoGroup.PerformLayout();
+			this.m_oGlobalInfoGroup.ResumeLayout( false );
+			this.m_oGlobalInfoGroup.PerformLayout();
 			( ( System.ComponentModel.ISupportInitialize )( this.pictureBox1 ) ).EndInit();
 			this.m_oSettingTabPage.ResumeLayout( false );
 			this.m_oSettingCenterPanel.ResumeLayout( false );
@@ -1177,7 +1177,7 @@ namespace MotionUI
 		private telneno.CheckTitleArea m_oAccelEnabled;
 		private telneno.CheckTitleArea m_oEngineEnabled;
 		private System.Windows.Forms.Panel panel2;
-		private System.Windows.Forms.GroupBox m_oGloablInfoGroup;
+		private System.Windows.Forms.GroupBox m_oGlobalInfoGroup;
 		private System.Windows.Forms.Label m_oInfoTitle;
 		private System.Windows.Forms.Label m_oGlobalVersionLabel;
 		private System.Windows.Forms.Label label7;
