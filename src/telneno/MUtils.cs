@@ -62,8 +62,8 @@ namespace telneno {
 
 
 		public static bool SafeStartProcess(string sProcessPath, string sWorkingDir, string sArguments, EventHandler fExitHandler, bool bWait = false, int nWaitMax = 120000, bool bUserShellExec = true, bool bRunAs = false, string sUser = null, string sPass = null, DataReceivedEventHandler fStandardOutput = null, int[] aAcceptedErrorCode = null) {
-			bool sucess = false;
-			if (string.IsNullOrWhiteSpace(sProcessPath) == true) { return sucess; }
+			bool success = false;
+			if (string.IsNullOrWhiteSpace(sProcessPath) == true) { return success; }
 			Process p = new Process();
 			if (fExitHandler != null) {
 				p.Exited += fExitHandler;
@@ -107,12 +107,12 @@ namespace telneno {
 
 			// URLs are handed to the shell as they are, so they skip the file existence check.
 			if (sProcessPath.StartsWith("http") == true) {
-				sucess = p.Start();
+				success = p.Start();
 			} else {
 				// With no working directory set, WorkingDirectory is empty and Path.Combine
 				// returns sProcessPath unchanged.
 				if (File.Exists(Path.Combine(p.StartInfo.WorkingDirectory, sProcessPath)) == true) {
-					sucess = p.Start();
+					success = p.Start();
 				} else {
 					return false;
 				}
@@ -157,8 +157,8 @@ namespace telneno {
 				}
 				// Success here means exit code 0, or a code listed in aAcceptedErrorCode. Without
 				// bWait, success only means the process started.
-				sucess = p.ExitCode == 0;
-				if (sucess == false && aAcceptedErrorCode != null) {
+				success = p.ExitCode == 0;
+				if (success == false && aAcceptedErrorCode != null) {
 					// Checking if Accepted Error Code
 					foreach (int acceptedErrorCode in aAcceptedErrorCode) {
 						if (p.ExitCode == acceptedErrorCode) {
@@ -168,7 +168,7 @@ namespace telneno {
 				}
 			}
 
-			return sucess;
+			return success;
 		}
 
 		public static bool SafeStartProcess(string sProcessPath, string sWorkingDir, string sArguments) {
@@ -307,8 +307,8 @@ namespace telneno {
 		}
 
 		public static bool IsRunningAsAdmin() {
-			WindowsPrincipal pricipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-			return pricipal.IsInRole(WindowsBuiltInRole.Administrator);
+			WindowsPrincipal principal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
+			return principal.IsInRole(WindowsBuiltInRole.Administrator);
 		}
 
 		public static bool IsDatabaseLocal(string sConnectionString) {
