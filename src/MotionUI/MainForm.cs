@@ -208,12 +208,12 @@ namespace MotionUI
 			else
 			{
 				int iStartStr = sTextResponse.IndexOf( "http://" ); //get the start location to add the link in the browser.
-				string sToolTip = ( iStartStr >= 0 ) ? sTextResponse.Substring( iStartStr, sTextResponse.Length - iStartStr - 1 ) : string.Empty;
+				string sLink = ( iStartStr >= 0 ) ? sTextResponse.Substring( iStartStr, sTextResponse.Length - iStartStr - 1 ) : string.Empty;
 
 				Uri oLink;
 				// Only an absolute http or https link is offered for launching. Anything else is
 				// shown as plain text.
-				if( !Uri.TryCreate( sToolTip, UriKind.Absolute, out oLink ) || ( oLink.Scheme != Uri.UriSchemeHttp && oLink.Scheme != Uri.UriSchemeHttps ) )
+				if( !Uri.TryCreate( sLink, UriKind.Absolute, out oLink ) || ( oLink.Scheme != Uri.UriSchemeHttp && oLink.Scheme != Uri.UriSchemeHttps ) )
 				{
 					MessageBox.Show( sTextResponse, "Update Available" );
 					return;
@@ -228,7 +228,7 @@ namespace MotionUI
 					}
 					catch( Exception x )
 					{
-						MError.Process( x, "Couldn't launch the default web browser, manually go to " + sToolTip );
+						MError.Process( x, "Couldn't launch the default web browser, manually go to " + sLink );
 					}
 				}
 			}
