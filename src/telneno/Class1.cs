@@ -167,10 +167,10 @@ namespace telneno
     public event FIdleDisconnection IdleDisconnectionEvent;
     public delegate void FIdleDisconnection();
 
-    public event SocketTcpListenerCmdInterpreter.FConnectionFailure ConnectionFailureEvent;
-    public delegate void FConnectionFailure(System.Net.Sockets.SocketError eError);
+    public event FConnectionFailure ConnectionFailureEvent;
+    public delegate void FConnectionFailure(SocketError eError);
 
-    public event SocketTcpListenerCmdInterpreter.FConnectionAttemptFailure ConnectionAttemptFailureEvent;
+    public event FConnectionAttemptFailure ConnectionAttemptFailureEvent;
     public delegate void FConnectionAttemptFailure();
     //------------------------------------------------
 
@@ -337,7 +337,7 @@ namespace telneno
       }
     }
 
-    protected override void OnConnectionFailure(System.Net.Sockets.SocketError eError)
+    protected override void OnConnectionFailure(SocketError eError)
     {
       try
       {
@@ -638,7 +638,7 @@ namespace telneno
     /// Constructor.
     /// </summary>
     /// <param name="ePoly">Polynomial value.</param>
-    public Crc8(Crc8.EPoly ePoly)
+    public Crc8(EPoly ePoly)
     {
       m_ayTable = GenerateTable(ePoly);
     }
@@ -678,7 +678,7 @@ namespace telneno
     /// Input: polynomial value.
     /// Output: array containing the CRC-8 table.
     /// </summary>
-    private static byte[] GenerateTable(Crc8.EPoly ePoly)
+    private static byte[] GenerateTable(EPoly ePoly)
     {
       byte[] ayTable = new byte[TABLE_SIZE];
       for (int nCurrent = 0; nCurrent < ayTable.Length; nCurrent++)
@@ -738,7 +738,7 @@ namespace telneno
     /// <param name="oTable">Table to export</param>
     /// <param name="oWriter">Writer</param>
     /// <param name="bWriteHeader">True if we must write headers</param>
-    public void Export(DataTable oTable, System.IO.TextWriter oWriter, bool bWriteHeader)
+    public void Export(DataTable oTable, TextWriter oWriter, bool bWriteHeader)
     {
       if (bWriteHeader)
       {
