@@ -1,6 +1,7 @@
 namespace telneno {
 	using System;
 	using System.Diagnostics;
+	using System.DirectoryServices.AccountManagement;
 	using System.Drawing;
 	using System.IO;
 	using System.Management;
@@ -234,9 +235,8 @@ namespace telneno {
 
 		public static bool CheckUserExist(string sAccount) {
 			bool rv = false;
-			using (System.DirectoryServices.AccountManagement.PrincipalContext pc =
-																						new System.DirectoryServices.AccountManagement.PrincipalContext(System.DirectoryServices.AccountManagement.ContextType.Machine)) {
-				System.DirectoryServices.AccountManagement.UserPrincipal usr = System.DirectoryServices.AccountManagement.UserPrincipal.FindByIdentity(pc, System.DirectoryServices.AccountManagement.IdentityType.SamAccountName, sAccount);
+			using (PrincipalContext pc = new PrincipalContext(ContextType.Machine)) {
+				UserPrincipal usr = UserPrincipal.FindByIdentity(pc, IdentityType.SamAccountName, sAccount);
 				if (usr == null) {
 					rv = false;
 				} else {
