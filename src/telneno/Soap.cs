@@ -12,7 +12,7 @@ namespace telneno
             webRequest.ContentType = "application/soap+xml";
             webRequest.Method = "POST";
 
-            using (StreamWriter stmw = new StreamWriter(webRequest.GetRequestStream(), System.Text.Encoding.UTF8))
+            using (StreamWriter stmw = new StreamWriter(webRequest.GetRequestStream(), Encoding.UTF8))
             {
                 stmw.Write(sSoapRequest);
                 stmw.Close();
@@ -20,7 +20,7 @@ namespace telneno
             string strResult;
             using (System.Net.HttpWebResponse webResponse = webRequest.GetResponse() as System.Net.HttpWebResponse)
             {
-                using (StreamReader srdr = new StreamReader(webResponse.GetResponseStream(), System.Text.Encoding.UTF8))
+                using (StreamReader srdr = new StreamReader(webResponse.GetResponseStream(), Encoding.UTF8))
                 {
                     strResult = srdr.ReadToEnd();
                     srdr.Close();
